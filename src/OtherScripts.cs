@@ -86,7 +86,6 @@ public class OtherScripts : MonoBehaviour {
 
 	void Start () {
 
-		GlovalScripts.Gv_LevelNum = 1;
 		enemydestroy = 0;
 		tscale 		 = false;
 		GlovalScripts.show_label_flag = false;
