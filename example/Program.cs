@@ -73,7 +73,7 @@ public static class Example {
 	{
 		float number;
 		bool flag;
-		if(words.Length != 2 && !(words.Length == 3 && words[0] == "set")) return false;
+		if(words.Length != (words.Length > 0 && words[0] == "set" ? 3 : 2)) return false;
 		if(words[0] == "wait" && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 		{
 			Wait(number);
