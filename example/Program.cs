@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.UI;
 
 public static class Example {
 
@@ -50,9 +49,8 @@ public static class Example {
 			else if(field.FieldType.IsSubclassOf(typeof(Component)))
 				field.SetValue(script, new GameObject(field.Name).AddComponent(field.FieldType));
 		}
-		foreach(GameObject hidden in hiddenAtStart.Select(name => (GameObject)typeof(OtherScripts).GetField(name).GetValue(script)))
-			hidden.SetActive(false);
-		for(int n = 0; n <= 14; n++) ((GameObject)typeof(OtherScripts).GetField("Level_" + n).GetValue(script)).SetActive(false);
+		foreach(string name in hiddenAtStart.Concat(Enumerable.Range(0, 15).Select(n => "Level_" + n)))
+			((GameObject)typeof(OtherScripts).GetField(name).GetValue(script)).SetActive(false);
 		script.arrow.AddComponent<AILook>();
 		script.ourPlane.gameObject.AddComponent<Animator>();
 		script.skyboxes = Enumerable.Range(0, 4).Select(n => new Material { name = "skybox" + n }).ToArray();
