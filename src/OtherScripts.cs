@@ -446,12 +446,13 @@ public class OtherScripts : MonoBehaviour {
 	private void Update () 
 	{
 		// While the carrier-destroyed flag is up, the destroyed panel is shown only if the "didn't
-		// kill enemies" panel is not already visible, so the two never overlap.
+		// kill enemies" panel is not already visible, so the two never overlap. The game-over
+		// countdown starts only on the first such frame, while tscale is still false.
 		if(carrierdestroyflag)
 		{
 			if(!didntkillenemies.activeSelf) destroyshow.SetActive(true);
+			if(!tscale) StartCoroutine(destroyinoke());
 			tscale = true;
-			StartCoroutine(destroyinoke());
 		}
 
 		// The up marker is shown at low speed (below 0.2 on the slider) only if showflag has been

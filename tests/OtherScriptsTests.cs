@@ -186,6 +186,12 @@ public class OtherScriptsTests {
 		Assert.False(OtherScripts.carrierdestroyflag || script.destroyshow.activeSelf || script.didntkillenemies.activeSelf);
 		Assert.True(gameOverPanel.activeSelf);
 		Assert.Equal(0, Time.timeScale);
+
+		// The game is over once: when time runs again, no later call shows the panel anew.
+		gameOverPanel.SetActive(false);
+		Time.timeScale = 1;
+		Example.Wait(1);
+		Assert.False(gameOverPanel.activeSelf);
 	}
 
 	[Fact]
