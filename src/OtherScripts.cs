@@ -111,7 +111,7 @@ public class OtherScripts : MonoBehaviour {
 			// The arrow's first target tag is switched per level. Levels 0 and 5 point it at
 			// "friendly" objects, while levels 2, 6, 8 and 9 point it at "Enemy". Other levels
 			// keep whatever tag it already has.
-			arrow.GetComponent<AILook>().TargetTag[0] = "friendly".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "friendly";
 			ourPlane.gameObject.SetActive(false);
 			jhaazcamera.gameObject.SetActive(false);
 			jhazzcontrols.SetActive(false);
@@ -137,7 +137,7 @@ public class OtherScripts : MonoBehaviour {
 		if(GlovalScripts.Gv_LevelNum == 2)
 		{
 			LevelTargetCount 		= 	1;
-			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy";
 			lvSuccessflag 			= 	true;
 			firstshowflag 			= 	true;
 			levelsSuccesfalg =	true;
@@ -187,7 +187,7 @@ public class OtherScripts : MonoBehaviour {
 		if(GlovalScripts.Gv_LevelNum == 5)
 		{
 			LevelTargetCount 		= 	3;
-			arrow.GetComponent<AILook>().TargetTag[0] = "friendly".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "friendly";
 			lvSuccessflag 			= 	true;
 			firstshowflag 			= 	true;
 			levelsSuccesfalg =	true;
@@ -207,7 +207,7 @@ public class OtherScripts : MonoBehaviour {
 		if(GlovalScripts.Gv_LevelNum == 6)
 		{
 			LevelTargetCount 		= 	3;
-			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy";
 			lvSuccessflag 			= 	true;
 			firstshowflag 			= 	true;
 			levelsSuccesfalg =	true;
@@ -252,7 +252,7 @@ public class OtherScripts : MonoBehaviour {
 			firstshowflag 			= 	true;
 			levelsSuccesfalg =	true;
 			arrow.SetActive(true);
-			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy";
 			Level_8.gameObject.SetActive(true);
 			car.SetActive(false);
 			ourPlane.gameObject.SetActive(true);
@@ -273,7 +273,7 @@ public class OtherScripts : MonoBehaviour {
 			firstshowflag 			= 	true;
 			levelsSuccesfalg =	true;
 			arrow.SetActive(true);
-			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy".ToString();
+			arrow.GetComponent<AILook>().TargetTag[0] = "Enemy";
 			Level_9.gameObject.SetActive(true);
 			car.SetActive(false);
 			ourPlane.gameObject.SetActive(true);
